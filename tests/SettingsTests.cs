@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using bravira;
 using Xunit;
 
 namespace bravira.Tests {
@@ -13,7 +12,7 @@ namespace bravira.Tests {
 			// GetFolderPath gives "" for a folder that does not exist, so create it.
 			string appdata = Directory.CreateDirectory(Path.Combine(root, "config")).FullName;
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", appdata);
-			settingsfile = appdata + @"\MGNXYZ Desktop" + @"\settings.belnotia";
+			settingsfile = appdata + @"\MGNXYZ Desktop\settings.belnotia";
 		}
 
 		[Fact]
