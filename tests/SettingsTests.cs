@@ -41,7 +41,6 @@ namespace bravira.Tests {
 
 		[Fact]
 		public void ReadSkipsOnlyLinesBeginningWithHash() {
-			new Save().SaveFullFile("0", false, false, false, "");
 			File.WriteAllLines(settingsfile, new[] { "# comment: no value", "$appver:2.0", " # indented:kept", "#$hotkey:F1" });
 			Assert.Equal(new[] { "2.0", "kept" }, new Read().ReadWholeFile());
 		}
